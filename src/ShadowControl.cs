@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds no fields or methods, so attaching it has no effect.
+/// </summary>
+public class ShadowControl : MonoBehaviour
+{
+}
