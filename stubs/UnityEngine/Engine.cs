@@ -104,7 +104,7 @@ namespace UnityEngine
         internal static void LogException(Exception e)
         {
             var at = new System.Diagnostics.StackTrace(e).GetFrames().Select(f => f.GetMethod())
-                .FirstOrDefault(m => m?.DeclaringType?.Namespace?.StartsWith("System") != true);
+                .FirstOrDefault(m => m?.DeclaringType?.Namespace is not string space || !space.StartsWith("System") && !space.StartsWith("UnityEngine"));
             var text = $"{e.GetType().Name}: {e.Message}\n  at {at?.DeclaringType?.Name}.{at?.Name} ()";
             if (reported.Add(text)) Debug.Log(text);
         }
