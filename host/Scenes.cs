@@ -379,8 +379,9 @@ public static class Scenes
     }
 
     /// <summary>
-    /// An enemy-group prefab: size enemies of one level, each its own spawn slot. Within a tier the n-th
-    /// group has n enemies; mini-bosses and bosses come alone.
+    /// An enemy-group prefab: size enemies of one level, each its own spawn slot. The rounds' groups
+    /// have four or five; mini-bosses come in pairs and bosses alone, so that while one of these flies,
+    /// PrefabHandler asks RoundManager for more.
     /// </summary>
     static GameObject Group(string name, int level, int size, GameObject scorePopup) => Engine.MakePrefab(() =>
     {
@@ -462,7 +463,7 @@ public static class Scenes
         int n = 1;
         foreach (var (tier, level, count) in new[] { ("L1", 1, 5), ("L2", 2, 5), ("L3", 3, 4), ("L4", 4, 3), ("L5", 5, 4), ("MiniBoss", 6, 6), ("Boss", 7, 4) })
             for (int k = 1; k <= count; k++, n++)
-                groups[n] = Group($"{tier}_Prefab{k}", level, level <= 5 ? k : 1, popup);
+                groups[n] = Group($"{tier}_Prefab{k}", level, level <= 5 ? 4 + k % 2 : 8 - level, popup);
         (rounds.L1_Prefab1, rounds.L1_Prefab2, rounds.L1_Prefab3, rounds.L1_Prefab4, rounds.L1_Prefab5) = (groups[1], groups[2], groups[3], groups[4], groups[5]);
         (rounds.L2_Prefab1, rounds.L2_Prefab2, rounds.L2_Prefab3, rounds.L2_Prefab4, rounds.L2_Prefab5) = (groups[6], groups[7], groups[8], groups[9], groups[10]);
         (rounds.L3_Prefab1, rounds.L3_Prefab2, rounds.L3_Prefab3, rounds.L3_Prefab4) = (groups[11], groups[12], groups[13], groups[14]);

@@ -161,33 +161,44 @@ namespace UnityEngine
         }
 
         static List<Collider> order = new List<Collider>();
+        static readonly List<Rigidbody> rigidbodies = new List<Rigidbody>();
+        static readonly List<ParticleSystem> particles = new List<ParticleSystem>();
         static HashSet<long> touching = new HashSet<long>();
         const float RayInterval = 0.1f, RayLength = 100;
+
+        internal static void Add(Component c)
+        {
+            if (c is Collider collider) order.Add(collider);
+            else if (c is Rigidbody rb) rigidbodies.Add(rb);
+            else if (c is ParticleSystem ps) particles.Add(ps);
+        }
 
         internal static void Clear()
         {
             order.Clear();
+            rigidbodies.Clear();
+            particles.Clear();
             touching.Clear();
         }
 
         static Transform Root(Transform t) => t.parent is null ? t : Root(t.parent);
 
-        static bool HasRigidbody(Transform t) => t is not null && (t.gameObject.GetComponent<Rigidbody>() is not null || HasRigidbody(t.parent));
+        static bool HasRigidbody(Transform t) => t is not null && (t.gameObject.components.Exists(c => c is Rigidbody) || HasRigidbody(t.parent));
 
         static bool Live(Component c) => !c.destroyed && c.gameObject.inScene && c.gameObject.activeInHierarchy;
 
         internal static void Simulate()
         {
             float dt = Time.deltaTime;
-            foreach (var rb in Engine.components.OfType<Rigidbody>().Where(r => Live(r) && !r.isKinematic).ToList())
+            rigidbodies.RemoveAll(r => r.destroyed);
+            foreach (var rb in rigidbodies.Where(r => Live(r) && !r.isKinematic).ToList())
             {
                 if (rb.useGravity) rb.velocity += new Vector3(0, -9.81f, 0) * dt;
                 rb.transform.position += rb.velocity * dt;
             }
 
             // Sort and sweep on x: the order of the last frame is nearly sorted, so insertion sort is cheap.
-            var known = new HashSet<Collider>(order);
-            order = order.Where(c => !c.destroyed).Concat(Engine.components.OfType<Collider>().Where(c => !known.Contains(c))).ToList();
+            order.RemoveAll(c => c.destroyed);
             var bodies = new List<Body>();
             foreach (var c in order.Where(c => c.enabled && Live(c)))
             {
@@ -222,7 +233,8 @@ namespace UnityEngine
                 Engine.Message(b.gameObject, "OnTriggerEnter", a);
             }
 
-            foreach (var ps in Engine.components.OfType<ParticleSystem>().Where(p => p.isPlaying && Live(p)).ToList())
+            particles.RemoveAll(p => p.destroyed);
+            foreach (var ps in particles.Where(p => p.isPlaying && Live(p)).ToList())
                 for (ps.sinceRay += dt; ps.sinceRay >= RayInterval; ps.sinceRay -= RayInterval)
                 {
                     var hit = Ray(ps.transform, bodies);

@@ -16,6 +16,7 @@ namespace UnityEngine
 
         internal static List<GameObject> objects = new List<GameObject>();
         internal static List<Component> components = new List<Component>();
+        static List<MonoBehaviour> scripts = new List<MonoBehaviour>();
         internal static List<Invocation> invokes = new List<Invocation>();
         internal static HashSet<GameObject> toDestroy = new HashSet<GameObject>();
         internal static int creationScene = GameObject.Loaded;
@@ -55,6 +56,7 @@ namespace UnityEngine
             foreach (var go in objects) go.destroyed = true;
             objects.Clear();
             components.Clear();
+            scripts.Clear();
             invokes.Clear();
             toDestroy.Clear();
             reported.Clear();
@@ -67,7 +69,10 @@ namespace UnityEngine
 
         internal static void Register(Component c)
         {
-            if (c.gameObject.inScene && !(c is Transform)) components.Add(c);
+            if (!c.gameObject.inScene || c is Transform) return;
+            components.Add(c);
+            if (c is MonoBehaviour s) scripts.Add(s);
+            Physics.Add(c);
         }
 
         internal static void Refresh(GameObject root)
@@ -181,22 +186,22 @@ namespace UnityEngine
         public static void Step(Action input = null)
         {
             Time.Advance(FrameTime);
-            foreach (var s in Scripts().Where(s => !s.started).ToList())
-                if (s.isActiveAndEnabled && !s.started) { s.started = true; Call(s, "Start"); }
+            foreach (var s in Scripts())
+                if (!s.started && s.isActiveAndEnabled) { s.started = true; Call(s, "Start"); }
             input?.Invoke();
             Physics.Simulate();
-            foreach (var s in Scripts().Where(s => s.started).ToList())
-                if (s.isActiveAndEnabled) Call(s, "Update");
+            foreach (var s in Scripts())
+                if (s.started && s.isActiveAndEnabled) Call(s, "Update");
             RunInvokes();
-            foreach (var s in Scripts().Where(s => s.started).ToList())
-                if (s.isActiveAndEnabled) Call(s, "LateUpdate");
+            foreach (var s in Scripts())
+                if (s.started && s.isActiveAndEnabled) Call(s, "LateUpdate");
             Input.EndFrame();
             foreach (var go in toDestroy.ToList()) DestroyNow(go);
             toDestroy.Clear();
             SceneManager.LoadPending();
         }
 
-        static IEnumerable<MonoBehaviour> Scripts() => components.OfType<MonoBehaviour>();
+        static List<MonoBehaviour> Scripts() => scripts.ToList();
 
         static void RunInvokes()
         {
@@ -228,6 +233,7 @@ namespace UnityEngine
             }
             objects.RemoveAll(g => g.destroyed);
             components.RemoveAll(c => c.destroyed);
+            scripts.RemoveAll(c => c.destroyed);
         }
     }
 }
