@@ -29,7 +29,7 @@ public static class Shell
 
     public static void Run(float seconds)
     {
-        for (int i = (int)Math.Round(seconds / Engine.FrameTime); i > 0 && !Application.quitting; i--) Engine.Step();
+        for (int i = Math.Max(1, (int)Math.Round(seconds / Engine.FrameTime)); i > 0 && !Application.quitting; i--) Engine.Step();
     }
 
     /// <summary>The newest object of that name, active or not: the one that the current scene shows.</summary>
