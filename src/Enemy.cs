@@ -501,11 +501,11 @@ public class Enemy : MonoBehaviour {
 		//scoring system
 		gameManager.playerScore += scoreValue;
 
-		// This edits the scoreGUI asset reference, not the clone just made, so the clone shows the
-		// text the asset held before this kill.
-		Instantiate(scoreGUI, gameObject.transform.position, gameObject.transform.rotation);
+		// The text is set on the scoreGUI asset before it is copied, so the clone shows this kill's
+		// score.
 		scoreGUI.GetComponent<TextMesh>().text = scoreText;
 		scoreGUI.SetActive(true);
+		Instantiate(scoreGUI, gameObject.transform.position, gameObject.transform.rotation);
 
 		// Waiting two seconds leaves time for the fall, the dissolve and the explosion before the
 		// parts are moved.
