@@ -194,7 +194,5 @@ namespace UnityEngine
 
         /// <summary>The int form excludes max, as Unity's does; max at or below min gives min.</summary>
         public static int Range(int min, int max) => max <= min ? min : random.Next(min, max);
-
-        public static float Range(float min, float max) => min + (float)random.NextDouble() * (max - min);
     }
 }
