@@ -32,11 +32,10 @@ public static class Scenes
     static T Add<T>(string name, GameObject parent = null, Vector3 position = default, string tag = null, bool active = true) where T : Component =>
         Make(name, parent, position, tag, active).AddComponent<T>();
 
-    static Text Label(string name, GameObject parent, string text = "", bool enabled = true)
+    static Text Label(string name, GameObject parent, string text = "")
     {
         var label = Add<Text>(name, parent);
         label.text = text;
-        label.enabled = enabled;
         return label;
     }
 
@@ -47,12 +46,11 @@ public static class Scenes
         return image;
     }
 
-    static SphereCollider Sphere(GameObject go, float radius, bool trigger = false)
+    static void Sphere(GameObject go, float radius, bool trigger = false)
     {
         var sphere = go.AddComponent<SphereCollider>();
         sphere.radius = radius;
         sphere.isTrigger = trigger;
-        return sphere;
     }
 
     static AudioSource Sound(string name, GameObject parent, bool loop = false)
@@ -367,7 +365,10 @@ public static class Scenes
         return popup.gameObject;
     });
 
-    /// <summary>An enemy of a group: its own collider and Animator, tagged with its level for PrefabHandler.</summary>
+    /// <summary>
+    /// An enemy of a group: its own collider and Animator, tagged with its level for PrefabHandler, and
+    /// its particle trail, which stays with it when its parts go back to the pool.
+    /// </summary>
     static Enemy Enemy(string name, GameObject group, int index, int level, GameObject scorePopup)
     {
         var enemy = Add<Enemy>(name, group, group.transform.position + new Vector3(3 * index, 0, 0), level.ToString());
@@ -375,6 +376,7 @@ public static class Scenes
         enemy.scoreGUI = scorePopup;
         Sphere(enemy.gameObject, 1);
         enemy.gameObject.AddComponent<Animator>();
+        Make("Trail", enemy.gameObject, enemy.transform.position, "ParticleTrails");
         return enemy;
     }
 

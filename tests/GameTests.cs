@@ -21,6 +21,9 @@ public class GameTests : GameTest
     static GameManager Manager => Get<GameManager>("GameManager");
     static ObjectPool Pool => Get<ObjectPool>("GameManager");
 
+    /// <summary>The pooled model that PrefabHandler put under an enemy.</summary>
+    static GameObject Model(Component enemy) => enemy.transform.Cast<Transform>().Single(t => t.GetComponent<Rigidbody>() != null).gameObject;
+
     static GameObject Spawn(GameObject group, float x, float lane) => Object.Instantiate(group, new Vector3(x, 6, lane), Quaternion.identity);
 
     static FieldInfo Field(object script, string field) => script.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic);
@@ -61,7 +64,7 @@ public class GameTests : GameTest
         var group = Spawn(Rounds.L5_Prefab1, 60, 0.2f);
         var enemy = group.GetComponentInChildren<Enemy>();
         Play("wait 0.01");
-        var model = enemy.transform.Cast<Transform>().Single();
+        var model = Model(enemy).transform;
         Play("wait 2");
         Assert.Equal("Dead", enemy.tag);
         Assert.True(model.GetComponentInChildren<Dissolve>().isDead);
@@ -74,6 +77,7 @@ public class GameTests : GameTest
         Play("wait 2");
         Assert.Null(model.parent);
         Assert.Equal(Pool.transform.position, model.position);
+        Assert.Equal("Trail", enemy.transform.Cast<Transform>().Single().name);
     }
 
     [Fact]
@@ -141,7 +145,7 @@ public class GameTests : GameTest
         Play("click EnemySpawner ChooseRandomSpawnPoint", "wait 0.1");
         var group = Engine.Objects.Single(g => g.name == Rounds.randomEnemy.name + "(Clone)");
         Assert.Contains(group.transform.position.z, new[] { 0.2f, 10.2f });
-        Assert.All(group.GetComponentsInChildren<Enemy>(), e => Assert.Contains(e.transform.Cast<Transform>().Single().gameObject,
+        Assert.All(group.GetComponentsInChildren<Enemy>(), e => Assert.Contains(Model(e),
             Pool.enemy4List.Concat(Pool.enemy5List)));
         float x = group.transform.position.x;
         Play("wait 1");
@@ -166,7 +170,7 @@ public class GameTests : GameTest
         ObjectPool.n = 3;
         var group = Spawn(Rounds.L1_Prefab1, 60, 10.2f);
         Play("wait 0.01");
-        var models = group.GetComponentsInChildren<Enemy>().Select(e => e.transform.Cast<Transform>().Single().gameObject);
+        var models = group.GetComponentsInChildren<Enemy>().Select(Model);
         Assert.Equal(new[] { 4, 5, 0, 1, 2 }.Select(i => Pool.enemy1List[i]), models);
         Assert.All(models, m => Assert.True(m.GetComponent<Rigidbody>().isKinematic));
     }

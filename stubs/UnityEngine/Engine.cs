@@ -205,7 +205,7 @@ namespace UnityEngine
 
         static void RunInvokes()
         {
-            foreach (var i in invokes.ToList())
+            foreach (var i in invokes.OrderBy(i => i.due).ToList())
             {
                 if (i.cancelled || i.target.destroyed || i.due > Time.current) continue;
                 if (i.repeat < 0) i.cancelled = true;

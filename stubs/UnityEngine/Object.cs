@@ -32,9 +32,10 @@ namespace UnityEngine
             return Engine.Clone(original, position, rotation);
         }
 
-        public static void Destroy(Object obj)
+        /// <summary>Unity takes any Object; the scripts destroy only GameObjects, and so does the stand-in.</summary>
+        public static void Destroy(GameObject obj)
         {
-            if (!IsNull(obj)) Engine.toDestroy.Add(obj as GameObject ?? ((Component)obj).gameObject);
+            if (!IsNull(obj)) Engine.toDestroy.Add(obj);
         }
 
         public static void DontDestroyOnLoad(Object target)
