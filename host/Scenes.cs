@@ -68,6 +68,7 @@ public static class Scenes
         Label("PlayText", mainPanel, "Play");
 
         var highScorePanel = Make("HighScorePanel", canvas, active: false);
+        Add<nextScene>("PlayAgain", highScorePanel);
         var board = highScorePanel.AddComponent<LeaderBoard>();
         board.score = Label("Score", highScorePanel);
         board.highScore = Label("HighScore", highScorePanel);

@@ -201,6 +201,7 @@ public class GameTests : GameTest
         boss.gameObject.SendMessage("OnTriggerEnter", Shell.Find("Player").GetComponent<Collider>());
         Assert.Equal((70, health - 48), (Private(boss, "enemyHealth"), Manager.playerHealth));
         var missile = Get<HomingMissile>("Missile0");
+        Shell.Find("Missiles").SetActive(true);
         missile.meshRenderer.enabled = true;
         boss.gameObject.SendMessage("OnTriggerEnter", missile.GetComponent<Collider>());
         Assert.False(missile.meshRenderer.enabled);
@@ -373,8 +374,7 @@ public class GameTests : GameTest
         Assert.False(Shell.Find("MainPanel").activeSelf);
         Assert.Equal(1f, Time.timeScale);
 
-        StartGame(Quiet);
-        Play("click PauseButton Quit");
+        Play("click PlayAgain DecideLevel", "click PauseButton Quit");
         Assert.True(Application.quitting);
     }
 

@@ -114,8 +114,10 @@ namespace UnityEngine
             if (reported.Add(text)) Debug.Log(text);
         }
 
+        /// <summary>SendMessage: as Unity documents, nothing is sent to an inactive object.</summary>
         internal static void Send(GameObject go, string name, object[] args)
         {
+            if (!go.activeInHierarchy) return;
             bool received = false;
             foreach (var s in go.components.OfType<MonoBehaviour>().ToList())
                 received |= Call(s, name, args ?? Array.Empty<object>());
