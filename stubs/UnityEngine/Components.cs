@@ -200,8 +200,10 @@ namespace UnityEngine
             // Sort and sweep on x: the order of the last frame is nearly sorted, so insertion sort is cheap.
             order.RemoveAll(c => c.destroyed);
             var bodies = new List<Body>();
-            foreach (var c in order.Where(c => c.enabled && Live(c)))
+            var resting = new List<Collider>();
+            foreach (var c in order)
             {
+                if (!c.enabled || !Live(c)) { resting.Add(c); continue; }
                 var t = c.transform;
                 float r = c is SphereCollider s ? s.radius : 0;
                 var p = t.position;
@@ -211,7 +213,7 @@ namespace UnityEngine
                 for (; i > 0 && bodies[i - 1].min > b.min; i--) bodies[i] = bodies[i - 1];
                 bodies[i] = b;
             }
-            order = bodies.Select(b => b.collider).Concat(order.Where(c => !(c.enabled && Live(c)))).ToList();
+            order = bodies.Select(b => b.collider).Concat(resting).ToList();
 
             var now = new HashSet<long>();
             var entered = new List<(Collider, Collider)>();
