@@ -38,7 +38,7 @@ namespace UnityEngine
     public sealed class MeshRenderer : Component
     {
         public bool enabled = true;
-        public bool isVisible => enabled && gameObject.inScene && gameObject.activeInHierarchy;
+        public bool isVisible => enabled && gameObject.live;
     }
 
     public sealed class Light : Behaviour { }
@@ -185,7 +185,7 @@ namespace UnityEngine
 
         static bool HasRigidbody(Transform t) => t is not null && (t.gameObject.components.Exists(c => c is Rigidbody) || HasRigidbody(t.parent));
 
-        static bool Live(Component c) => !c.destroyed && c.gameObject.inScene && c.gameObject.activeInHierarchy;
+        static bool Live(Component c) => c.gameObject.live;
 
         internal static void Simulate()
         {

@@ -47,7 +47,7 @@ namespace UnityEngine
         public static T FindObjectOfType<T>() where T : Object => FindObjectsOfType<T>().FirstOrDefault();
 
         public static T[] FindObjectsOfType<T>() where T : Object =>
-            Engine.objects.Where(g => !g.destroyed && g.activeInHierarchy)
+            Engine.objects.Where(g => g.live)
                 .SelectMany(g => g.components.Cast<Object>().Prepend(g)).OfType<T>().ToArray();
     }
 
@@ -77,6 +77,9 @@ namespace UnityEngine
         }
 
         internal bool inScene => scene != Asset && !destroyed;
+
+        /// <summary>Active in a loaded scene: what the engine runs, finds and collides.</summary>
+        internal bool live => inScene && activeInHierarchy;
 
         internal IEnumerable<GameObject> Hierarchy() =>
             new[] { this }.Concat(transform.children.SelectMany(c => c.gameObject.Hierarchy()));
@@ -118,10 +121,10 @@ namespace UnityEngine
         public void SendMessage(string methodName, object value) => Engine.Send(this, methodName, new[] { value });
 
         public static GameObject Find(string name) =>
-            Engine.objects.FirstOrDefault(g => !g.destroyed && g.activeInHierarchy && g.name == name);
+            Engine.objects.FirstOrDefault(g => g.live && g.name == name);
 
         public static GameObject[] FindGameObjectsWithTag(string tag) =>
-            Engine.objects.Where(g => !g.destroyed && g.activeInHierarchy && g.tag == tag).ToArray();
+            Engine.objects.Where(g => g.live && g.tag == tag).ToArray();
 
         public static GameObject FindGameObjectWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
 
@@ -155,7 +158,7 @@ namespace UnityEngine
             set { isEnabled = value; Engine.Refresh(gameObject); }
         }
 
-        public bool isActiveAndEnabled => isEnabled && gameObject.inScene && gameObject.activeInHierarchy;
+        public bool isActiveAndEnabled => isEnabled && gameObject.live;
 
         /// <summary>Stand-in, not in Unity: called when isActiveAndEnabled turns true or false.</summary>
         internal virtual void Activated(bool on) { }
