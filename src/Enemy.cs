@@ -292,6 +292,13 @@ public class Enemy : MonoBehaviour {
 
 	private void Death()
 	{
+		// isDead is set first, so a second Death queued in the same frame does nothing.
+		if (isDead == true)
+		{
+			return;
+		}
+		isDead = true;
+
 		ParticleSystem[] particles = gameObject.GetComponentsInChildren<ParticleSystem> ();
 
 		// isTagged sets the Dead tag only once, and that tag stops OnTriggerEnter from marking the
@@ -494,10 +501,6 @@ public class Enemy : MonoBehaviour {
 			Instantiate (FX_Manager.bossExplosionFX, gameObject.transform.position, gameObject.transform.rotation);
 
 		}
-		// isDead is set after the drop and explosion code, so the kill checks elsewhere only see
-		// it once Death has finished.
-		isDead = true;
-
 		//scoring system
 		gameManager.playerScore += scoreValue;
 

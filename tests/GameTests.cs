@@ -70,9 +70,10 @@ public class GameTests : GameTest
         Assert.True(model.GetComponentInChildren<Dissolve>().isDead);
         Assert.True(enemy.transform.position.y < 6);
         Assert.Equal(1, Engine.Objects.Count(g => g.name.StartsWith("WeaponDrop")));
-        Assert.True(Manager.playerScore >= 500);
+        var kills = group.GetComponentsInChildren<Enemy>().Count(e => e.tag == "Dead");
+        Assert.Equal(500 * kills, Manager.playerScore);
         var popups = Engine.Objects.Where(g => g.name == "ScorePopup(Clone)").ToList();
-        Assert.NotEmpty(popups);
+        Assert.Equal(kills, popups.Count);
         Assert.All(popups, p => Assert.Equal("500!", p.GetComponent<TextMesh>().text));
         Play("wait 2");
         Assert.Null(model.parent);
