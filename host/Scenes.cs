@@ -367,7 +367,8 @@ public static class Scenes
     });
 
     /// <summary>
-    /// An enemy of a group: its own collider and Animator, tagged with its level for PrefabHandler, and
+    /// An enemy of a group: its own trigger collider (Enemy.Start adds the plain one that particles hit)
+    /// and Animator, tagged with its level for PrefabHandler, and
     /// its particle trail, which stays with it when its parts go back to the pool.
     /// </summary>
     static Enemy Enemy(string name, GameObject group, int index, int level, GameObject scorePopup)
@@ -375,7 +376,7 @@ public static class Scenes
         var enemy = Add<Enemy>(name, group, group.transform.position + new Vector3(3 * index, 0, 0), level.ToString());
         enemy.enemyLevel = level;
         enemy.scoreGUI = scorePopup;
-        Sphere(enemy.gameObject, 1);
+        Sphere(enemy.gameObject, 1, true);
         enemy.gameObject.AddComponent<Animator>();
         Make("Trail", enemy.gameObject, enemy.transform.position, "ParticleTrails");
         return enemy;

@@ -199,7 +199,8 @@ public class GameTests : GameTest
         }
 
         var health = Manager.playerHealth;
-        boss.gameObject.SendMessage("OnTriggerEnter", Shell.Find("Player").GetComponent<Collider>());
+        boss.transform.position = Shell.Find("Player").transform.position;
+        Play("wait 0.01");
         Assert.Equal((70, health - 48), (Private(boss, "enemyHealth"), Manager.playerHealth));
         var missile = Get<HomingMissile>("Missile0");
         Shell.Find("Missiles").SetActive(true);
@@ -212,7 +213,7 @@ public class GameTests : GameTest
         var wounded = enemies[5];
         Field(wounded, "enemyHealth").SetValue(wounded, 20);
         wounded.gameObject.SendMessage("OnParticleCollision", weapon);
-        enemies[4].gameObject.SendMessage("OnTriggerEnter", Shell.Find("Wall").GetComponent<Collider>());
+        enemies[4].transform.parent.position = new Vector3(-29.5f, 6, 10.2f);
         Play("wait 0.01");
         Assert.Equal("Dead", wounded.tag);
         Assert.Equal("Dead", enemies[4].tag);

@@ -221,7 +221,7 @@ namespace UnityEngine
                 for (int j = i + 1; j < bodies.Count && bodies[j].min <= bodies[i].max; j++)
                 {
                     Body a = bodies[i], b = bodies[j];
-                    if (a.root == b.root || !(a.rigid || b.rigid)) continue;
+                    if (a.root == b.root || !(a.rigid || b.rigid) || !(a.collider.isTrigger || b.collider.isTrigger)) continue;
                     float reach = a.radius + b.radius;
                     if ((a.center - b.center).sqrMagnitude >= reach * reach) continue;
                     long key = ((long)Math.Min(a.collider.id, b.collider.id) << 32) | (uint)Math.Max(a.collider.id, b.collider.id);
