@@ -57,7 +57,7 @@ public static class Shell
                 break;
             case "swipe": Swipe(new Vector2(Number(words[1]), Number(words[2])), new Vector2(Number(words[3]), Number(words[4]))); break;
             case "set": Set(Find(words[1]), words[2], string.Join(' ', words.Skip(3))); break;
-            case "show": Show(Find(words[1])); break;
+            case "show": Show(Find(string.Join(' ', words.Skip(1)))); break;
             case "screen": Screen(); break;
             default: Console.WriteLine($"unknown command: {words[0]}"); break;
         }
@@ -100,7 +100,7 @@ public static class Shell
 
     public static void Show(GameObject go)
     {
-        Console.WriteLine($"{go.name} ({go.tag}): {(go.activeInHierarchy ? "active" : "inactive")} at {go.transform.position}");
+        Console.WriteLine($"{go.name} ({go.tag}): {(go.activeInHierarchy ? "active" : "inactive")} at {go.transform.position} rotation {go.transform.rotation}");
         foreach (var part in go.GetComponentsInChildren<Component>().Where(c => c.gameObject == go))
         {
             if (part is MonoBehaviour script)

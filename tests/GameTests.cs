@@ -311,6 +311,7 @@ public class GameTests : GameTest
         Play("axis Horizontal 1", "wait 1");
         Assert.Equal(0, ship.position.x, 0);
         Assert.True(Get<PlayerMovement>("Player").animTransform.rotation.z > 0.01f);
+        Assert.StartsWith("Main Camera (Untagged): active at (-6.25, 8.50, -5.00) rotation (0.00000, 0.00000, 0.00000, 1.00000)", Play("show Main Camera"));
         Play("wait 5", "axis Horizontal 0");
         Assert.InRange(ship.position.x, 25, 27.6f);
         Assert.InRange(camera.position.x, -9, 20);
