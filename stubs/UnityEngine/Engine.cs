@@ -15,8 +15,7 @@ namespace UnityEngine
         public const float FrameTime = 1f / 60f;
 
         internal static List<GameObject> objects = new List<GameObject>();
-        internal static List<Component> components = new List<Component>();
-        static List<MonoBehaviour> scripts = new List<MonoBehaviour>();
+        internal static List<MonoBehaviour> scripts = new List<MonoBehaviour>();
         internal static List<Invocation> invokes = new List<Invocation>();
         internal static HashSet<GameObject> toDestroy = new HashSet<GameObject>();
         internal static int creationScene = GameObject.Loaded;
@@ -55,7 +54,6 @@ namespace UnityEngine
         {
             foreach (var go in objects) go.destroyed = true;
             objects.Clear();
-            components.Clear();
             scripts.Clear();
             invokes.Clear();
             toDestroy.Clear();
@@ -70,7 +68,6 @@ namespace UnityEngine
         internal static void Register(Component c)
         {
             if (!c.gameObject.inScene || c is Transform) return;
-            components.Add(c);
             if (c is MonoBehaviour s) scripts.Add(s);
             Physics.Add(c);
         }
@@ -117,17 +114,16 @@ namespace UnityEngine
         /// <summary>SendMessage: as Unity documents, nothing is sent to an inactive object.</summary>
         internal static void Send(GameObject go, string name, object[] args)
         {
-            if (!go.activeInHierarchy) return;
-            bool received = false;
-            foreach (var s in go.components.OfType<MonoBehaviour>().ToList())
-                received |= Call(s, name, args ?? Array.Empty<object>());
-            if (!received) Debug.Log($"SendMessage {name} has no receiver!");
+            if (go.activeInHierarchy && !Message(go, name, args ?? Array.Empty<object>()))
+                Debug.Log($"SendMessage {name} has no receiver!");
         }
 
-        /// <summary>Sends a message to every script of an object, as physics does for triggers.</summary>
-        internal static void Message(GameObject go, string name, object arg)
+        /// <summary>Sends a message to every script of an object, as physics does for triggers; false if none has it.</summary>
+        internal static bool Message(GameObject go, string name, params object[] args)
         {
-            foreach (var s in go.components.OfType<MonoBehaviour>().ToList()) Call(s, name, arg);
+            bool received = false;
+            foreach (var s in go.components.OfType<MonoBehaviour>().ToList()) received |= Call(s, name, args);
+            return received;
         }
 
         internal static GameObject Clone(GameObject original, Vector3 position, Quaternion rotation)
@@ -234,7 +230,6 @@ namespace UnityEngine
                 foreach (var c in go.components) c.destroyed = true;
             }
             objects.RemoveAll(g => g.destroyed);
-            components.RemoveAll(c => c.destroyed);
             scripts.RemoveAll(c => c.destroyed);
         }
     }

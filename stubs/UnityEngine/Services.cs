@@ -169,7 +169,7 @@ namespace UnityEngine.SceneManagement
             try { scenes[index].build?.Invoke(); }
             finally { Engine.building = false; }
             foreach (var go in Engine.objects.Skip(added).Where(g => g.transform.parent is null).ToList()) Engine.Refresh(go);
-            foreach (var s in Engine.components.OfType<MonoBehaviour>().Where(s => s.isActiveAndEnabled).ToList())
+            foreach (var s in Engine.scripts.Where(s => s.isActiveAndEnabled).ToList())
                 Engine.Call(s, "OnLevelWasLoaded", index);
             sceneLoaded?.Invoke(active);
         }
