@@ -100,12 +100,12 @@ namespace UnityEngine
     {
         /// <summary>Stand-in: the state entered when the Animator starts.</summary>
         public string defaultState = "Idle";
-        Dictionary<string, bool> parameters = new Dictionary<string, bool>();
         Dictionary<string, List<StateMachineBehaviour>> behaviours = new Dictionary<string, List<StateMachineBehaviour>>();
         string state;
 
-        public void SetBool(string name, bool value) => parameters[name] = value;
-        public void SetTrigger(string name) => parameters[name] = true;
+        // No controller asset is loaded, so no transition reads the parameters.
+        public void SetBool(string name, bool value) { }
+        public void SetTrigger(string name) { }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo(state);
 
         /// <summary>Stand-in: attaches a state machine behaviour to a state, as the animator controller asset does.</summary>
@@ -117,9 +117,14 @@ namespace UnityEngine
 
         public void Play(string stateName)
         {
-            if (state != null) Each(state, b => b.OnStateExit(this, new AnimatorStateInfo(state), 0));
+            Exit();
             state = stateName;
             Each(state, b => b.OnStateEnter(this, new AnimatorStateInfo(state), 0));
+        }
+
+        void Exit()
+        {
+            if (state != null) Each(state, b => b.OnStateExit(this, new AnimatorStateInfo(state), 0));
         }
 
         void Each(string name, Action<StateMachineBehaviour> call)
@@ -132,9 +137,9 @@ namespace UnityEngine
         internal override void Activated(bool on)
         {
             if (on) Play(defaultState);
-            else if (state != null)
+            else
             {
-                Each(state, b => b.OnStateExit(this, new AnimatorStateInfo(state), 0));
+                Exit();
                 state = null;
             }
         }
@@ -142,7 +147,6 @@ namespace UnityEngine
         internal override Component Copy()
         {
             var a = (Animator)MemberwiseClone();
-            a.parameters = new Dictionary<string, bool>(parameters);
             a.state = null;
             return a;
         }
