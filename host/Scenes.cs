@@ -121,7 +121,7 @@ public static class Scenes
     {
         var core = new Core();
         var hud = core.hud = Make("Canvas");
-        Add<Light>("Directional Light");
+        Add<Light>("Directional Light").shadows = LightShadows.Soft;
 
         var manager = Make("GameManager", position: new Vector3(0, -100, 0), tag: "GameController");
         var gameManager = manager.AddComponent<GameManager>();

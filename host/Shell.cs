@@ -115,6 +115,7 @@ public static class Shell
                 MeshRenderer m => m.enabled ? "shown" : "hidden",
                 Collider c => c.enabled ? "enabled" : "disabled",
                 Slider s => Text(s.value),
+                Light l => $"{(l.enabled ? "enabled" : "disabled")}, shadows {l.shadows}",
                 Behaviour b and not MonoBehaviour => b.enabled ? "enabled" : "disabled",
                 _ => null,
             };

@@ -41,7 +41,12 @@ namespace UnityEngine
         public bool isVisible => enabled && gameObject.live;
     }
 
-    public sealed class Light : Behaviour { }
+    public enum LightShadows { None, Soft }
+
+    public sealed class Light : Behaviour
+    {
+        public LightShadows shadows;
+    }
 
     public sealed class Projector : Behaviour { }
 

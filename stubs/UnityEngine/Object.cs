@@ -227,7 +227,11 @@ namespace UnityEngine
 
         public Vector3 TransformDirection(Vector3 direction) => rotation * direction;
 
-        public IEnumerator GetEnumerator() => children.ToArray().GetEnumerator();
+        /// <summary>Walks the children by index as they stand at each step, so a child unparented on the way shifts the next one past it.</summary>
+        public IEnumerator GetEnumerator()
+        {
+            for (int i = 0; i < children.Count; i++) yield return children[i];
+        }
     }
 
     public sealed class RectTransform : Transform
