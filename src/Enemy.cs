@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Random = UnityEngine.Random;
@@ -171,7 +172,7 @@ public class Enemy : MonoBehaviour {
 				// by integer division.
 				gameManager.playerHealth -= originalEnemyHealth / 5;
 			}
-			else if (other.gameObject.tag == "Wall")
+			else if (other.gameObject.tag == "Wall" && isDead == false)
 			{
 				// The wall takes the enemy's remaining health, so a wounded enemy hurts the
 				// mothership less.
@@ -214,6 +215,9 @@ public class Enemy : MonoBehaviour {
 				Damage3 ();
 			} else if (objectPool.weaponEnabled == 4) {
 				Damage4 ();
+			}
+			if (enemyHealth <= 0) {
+				Invoke("Death", 0.0f);
 			}
 		} else if (isDead == false) 
 		{
@@ -311,6 +315,8 @@ public class Enemy : MonoBehaviour {
 
 
 		objectPool.enemyTargetList.Remove (gameObject);
+		// An enemy killed within its first three seconds must not join the list afterwards.
+		CancelInvoke("DelayedStart");
 
 		//disable animations
 		gameObject.GetComponent<Animator> ().enabled = false;
@@ -338,11 +344,12 @@ public class Enemy : MonoBehaviour {
 		// never runs.
 		randomNumber = Random.Range (1, 9);
 
-		// When every weapon is slotted nothing is assigned and randomEnemyDrop keeps whatever the
-		// last death stored. It is static, so it is shared by all enemies.
+		// randomEnemyDrop is static, so it is shared by all enemies; when every weapon is slotted it
+		// is cleared, so no stale drop is spawned.
 		if (objectPool.isWeapon2Slotted && objectPool.isWeapon3Slotted && objectPool.isWeapon4Slotted)
 		{
 			//no weapon drops if player has all weapons.
+			randomEnemyDrop = null;
 		}
 		else if (randomNumber == 1)
 		{
@@ -484,7 +491,7 @@ public class Enemy : MonoBehaviour {
 		}
 
 		//spawn in powerup.
-		if(enemyLevel >= 5)
+		if(enemyLevel >= 5 && randomEnemyDrop != null)
 		{
 			Instantiate(randomEnemyDrop, gameObject.transform.position, gameObject.transform.rotation);
 		}
@@ -523,7 +530,8 @@ public class Enemy : MonoBehaviour {
 	private void Destroy()
     {
 		//this detachs children from the enemy gameobject and put them back into their original positions.
-		foreach (Transform child in this.transform)
+		// The children are copied first, as unparenting one shifts the rest of the live list.
+		foreach (Transform child in this.transform.Cast<Transform>().ToArray())
 		{
 			if (child.gameObject.tag != "ParticleTrails")
 			{

@@ -24,8 +24,8 @@ public class EnemyMover : MonoBehaviour
 	void Update () 
 	{
 
-		// Each flag lets the speed be copied only once, so after one boost and one return to
-		// default, later multiplier changes are ignored.
+		// Each flag lets the speed be copied only once, but the boost clears the return flag, so
+		// one boost is always followed by one return to default; later changes are ignored.
 		if (roundMan.speedMultiplier != roundMan.defSpeedMulti)
 		{
 			if (speedBoost == false)
@@ -33,6 +33,7 @@ public class EnemyMover : MonoBehaviour
 
 				enemySpeed = roundMan.speedMultiplier;
 				speedBoost = true;
+				speedSlow = false;
 			}
 		}
 		else if (speedSlow == false)

@@ -45,10 +45,9 @@ public class HomingMissile : MonoBehaviour {
 
     void Update() {
         if (hasFired == true && enemyTarget != null) {
-            // MoveTowards with a step of maxDistance (100) puts the missile on the target at once
-            // whenever it is within that range.
+            // The missile flies at speed, fireSpeed once fired, units per second.
             if (transform.position.x >= enemyTarget.transform.position.x - xDistance) {
-                transform.position = Vector3.MoveTowards(transform.position, enemyTarget.transform.position, maxDistance);
+                transform.position = Vector3.MoveTowards(transform.position, enemyTarget.transform.position, speed * Time.deltaTime);
             }
             if (hasTarget == true) {
                 var targetRotation = Quaternion.LookRotation(enemyTarget.transform.position - transform.position);

@@ -11,6 +11,13 @@ public class IntroAudio : MonoBehaviour {
 
     // Use this for initialization
     void Start() {
+        // A menu reload brings a new IntroAudio; the one kept from the last visit goes, so the music
+        // plays once.
+        foreach (IntroAudio kept in FindObjectsOfType<IntroAudio>()) {
+            if (kept != this) {
+                Destroy(kept.gameObject);
+            }
+        }
         DontDestroyOnLoad(this.gameObject);
     }
 

@@ -29,6 +29,13 @@ public class Options : MonoBehaviour {
     public Panels panels;
 
     void Start () {
+        // A menu reload brings a new Options that the scene's buttons reach; the one kept from the
+        // last visit goes at the end of this frame, after its Update has opened the high-score panel.
+        foreach (Options kept in FindObjectsOfType<Options>()) {
+            if (kept != this) {
+                Destroy(kept.gameObject);
+            }
+        }
         DontDestroyOnLoad(this.gameObject);
     }
 
@@ -76,9 +83,9 @@ public class Options : MonoBehaviour {
         if (SceneManager.GetActiveScene().buildIndex == 1) {
             if (shadowsOnOff == false) {
                 if (shadowSwitch == false) {
-                    // Disables the first Light that is found, not dirLight, so a scene with
-                    // several lights may lose the wrong one.
-                    FindObjectOfType<Light>().enabled = false;
+                    // Turns off the shadows of the first Light that is found, not dirLight, so a
+                    // scene with several lights may keep the wrong one's.
+                    FindObjectOfType<Light>().shadows = LightShadows.None;
                     shadowSwitch = true;
                     shadowOnSwitch = false;
                 }
@@ -96,6 +103,10 @@ public class Options : MonoBehaviour {
                     volumeOnSwitch = false;
                 }
             }
+        } else {
+            // Cleared outside the scene, so the next entry acts again.
+            shadowSwitch = false;
+            volumeSwitch = false;
     }
 }
 }

@@ -29,8 +29,7 @@ public class WeaponPickup : MonoBehaviour
     public float deactivationTime = 15f;
     private float timer;
     /// <summary>
-    /// Position in the 0..3 cycle used by HackWeapon; it never rests at 3 because that step wraps
-    /// straight to 0.
+    /// Position in the 0..3 cycle used by HackWeapon.
     /// </summary>
     private int hackCycle;
     public bool firstShot;
@@ -127,9 +126,7 @@ public class WeaponPickup : MonoBehaviour
     }
 
     /// <summary>
-    /// Each call advances one weapon: 2, then 3, then 4, then back to 1. Because the last check is
-    /// a separate if, the call that selects weapon 4 also selects weapon 1 straight after and
-    /// resets to 0, so weapon 4 is replaced in the same call.
+    /// Each call advances one weapon: 2, then 3, then 4, then back to 1.
     /// </summary>
     void HackWeapon()
     {
@@ -153,9 +150,7 @@ public class WeaponPickup : MonoBehaviour
             EnableWeapon4();
             hackCycle++;
         }
-        // Not part of the else-if chain on purpose of the reset: reached in the same call that
-        // incremented to 3.
-        if(hackCycle == 3)
+        else if(hackCycle == 3)
         {
             weaponButton1.enabled = true;
             EnableWeapon1();
@@ -171,12 +166,13 @@ public class WeaponPickup : MonoBehaviour
     }
 
     /// <summary>
-    /// Makes weapon 3 permanent: with powerBoost set, EnableWeapon3 schedules no Deactivate3 and
-    /// cancels the pending 2 and 4 timers.
+    /// Makes weapon 3 permanent: a pending Deactivate3 is cancelled, and with powerBoost set,
+    /// EnableWeapon3 schedules no Deactivate3 and cancels the pending 2 and 4 timers.
     /// </summary>
     public void PowerBoost()
     {
         powerBoost = true;
+        CancelInvoke("Deactivate3");
         weaponButton3.enabled = true;
         objectPool.isWeapon3Slotted = true;
         objectPool.weaponEnabled = 3;
@@ -226,7 +222,7 @@ public class WeaponPickup : MonoBehaviour
         weapon3.SetActive(false);
         weapon4.SetActive(false);
         // Each call schedules another timer without cancelling an earlier Deactivate2, so
-        // re-selecting weapon 2 keeps the first expiry time.
+        // re-selecting weapon 2 keeps the first expiry time; the first to fire cancels the rest.
         Invoke("Deactivate2", deactivationTime);
 
         // Only one bonus timer should remain; switching weapons cancels the others so they cannot
@@ -365,6 +361,7 @@ public class WeaponPickup : MonoBehaviour
     /// </summary>
     void Deactivate2()
     {
+        CancelInvoke("Deactivate2");
         if (objectPool.weaponEnabled == 2)
         {
             EnableWeapon1();
@@ -376,6 +373,7 @@ public class WeaponPickup : MonoBehaviour
 
     void Deactivate3()
     {
+        CancelInvoke("Deactivate3");
         if (objectPool.weaponEnabled == 3)
         {
             EnableWeapon1();
@@ -387,6 +385,7 @@ public class WeaponPickup : MonoBehaviour
 
     void Deactivate4()
     {
+        CancelInvoke("Deactivate4");
         if (objectPool.weaponEnabled == 4)
         {
             EnableWeapon1();

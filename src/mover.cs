@@ -32,8 +32,7 @@ public class mover : MonoBehaviour
         enemyTarget = objectPool.enemyTargetList.Values.ElementAt(randomIndex);
 
 
-        // maxDistance caps the step per frame. At 20 units, a target within 20 units is reached in
-        // one frame.
-        gameObject.transform.position = Vector3.MoveTowards(gameObject.transform.position, enemyTarget.position, maxDistance);
+        // maxDistance is the step per second, scaled by the frame time.
+        gameObject.transform.position = Vector3.MoveTowards(gameObject.transform.position, enemyTarget.position, maxDistance * Time.deltaTime);
     }
 }

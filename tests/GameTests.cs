@@ -65,6 +65,7 @@ public class GameTests : GameTest
         var enemy = group.GetComponentInChildren<Enemy>();
         Play("wait 0.01");
         var model = Model(enemy).transform;
+        new GameObject("Part").transform.parent = enemy.transform;
         Play("wait 2");
         Assert.Equal("Dead", enemy.tag);
         Assert.True(model.GetComponentInChildren<Dissolve>().isDead);
@@ -79,6 +80,13 @@ public class GameTests : GameTest
         Assert.Null(model.parent);
         Assert.Equal(Pool.transform.position, model.position);
         Assert.Equal("Trail", enemy.transform.Cast<Transform>().Single().name);
+
+        Play("set GameManager isWeapon2Slotted true", "set GameManager isWeapon3Slotted true", "set GameManager isWeapon4Slotted true", "set GameManager isWeaponTime true");
+        var score = Manager.playerScore;
+        Spawn(Rounds.L5_Prefab1, 60, 0.2f);
+        Play("wait 2.5");
+        Assert.True(Manager.playerScore > score);
+        Assert.Equal(1, Engine.Objects.Count(g => g.name.StartsWith("WeaponDrop")));
     }
 
     [Fact]
@@ -239,8 +247,8 @@ public class GameTests : GameTest
         Play("click WeaponSelect ButtonSelect");
         Assert.False(wheel.isOpen || wheel.weapon1Button.enabled || wheel.weapon3.enabled);
 
-        var cycle = new[] { "HackWeapon", "HackWeapon", "HackWeapon" }.Select(_ => { Play("click Player HackWeapon"); return Pool.weaponEnabled; });
-        Assert.Equal(new[] { 2, 3, 1 }, cycle.ToArray());
+        var cycle = Enumerable.Range(0, 4).Select(_ => { Play("click Player HackWeapon"); return Pool.weaponEnabled; });
+        Assert.Equal(new[] { 2, 3, 4, 1 }, cycle.ToArray());
     }
 
     [Fact]
@@ -283,8 +291,9 @@ public class GameTests : GameTest
         StartGame(Quiet);
         Spawn(Rounds.L2_Prefab2, 60, 10.2f);
         var mover = Shell.Find("Mover").transform;
+        var start = mover.position;
         Play("wait 3.5");
-        Assert.Contains(Pool.enemyTargetList.Values, t => (t.position - mover.position).magnitude < 0.1f);
+        Assert.InRange((mover.position - start).magnitude, 9, 10.01f);
 
         Play("click Player EnableWeapon4");
         Assert.True(Shell.Find("Missiles").activeSelf);
@@ -293,8 +302,9 @@ public class GameTests : GameTest
         var first = Get<HomingMissile>("Missile0");
         Assert.True(first.hasFired);
         Assert.Contains(first.enemyTarget, group.GetComponentsInChildren<Enemy>().Select(e => e.gameObject));
-        Assert.False(first.meshRenderer.enabled);
+        Assert.True(first.meshRenderer.enabled);
         Play("wait 2");
+        Assert.False(first.meshRenderer.enabled);
         Assert.Equal(5, Get<MissileFire>("Player").n);
         Assert.Contains(group.GetComponentsInChildren<Enemy>(), e => e.tag == "Dead");
 

@@ -44,6 +44,10 @@ public class MenuTests : GameTest
         Assert.Equal(options.OnColor, options.volOn.color);
         Assert.True(options);
         Assert.Equal(options, Get<Options>("Options"));
+
+        Play("key Escape", "click PauseButton MainMenu", "wait 0.1");
+        Assert.Single(Object.FindObjectsOfType<Options>());
+        Assert.True(Shell.Find("HighScorePanel").activeSelf);
     }
 
     [Fact]
@@ -69,5 +73,7 @@ public class MenuTests : GameTest
         Assert.Contains("AudioSource: playing", Play("show IntroAudio"));
         Play("click Play DecideLevel", "wait 1");
         Assert.Contains("AudioSource: playing", Play("show IntroAudio"));
+        Play("key Escape", "click PauseButton MainMenu", "wait 0.1");
+        Assert.True(Assert.Single(Object.FindObjectsOfType<IntroAudio>()).introAudio.isPlaying);
     }
 }

@@ -40,10 +40,11 @@ public class TutorialTests : GameTest
     }
 
     [Fact]
-    public void OptionsTurnOffTheTutorialsLightAndSound()
+    public void OptionsTurnOffTheTutorialsShadowsAndSound()
     {
         Play("click Options ShadowsOff", "click Options VolumeOff", "click Play DecideLevel", "wait 0.1");
-        Assert.False(Get<Light>("Directional Light").enabled);
+        var light = Get<Light>("Directional Light");
+        Assert.Equal((true, LightShadows.None), (light.enabled, light.shadows));
         Assert.False(Get<AudioSource>("Ambient1").enabled);
         Assert.False(Get<AudioSource>("IntroAudio").isPlaying);
     }
