@@ -150,9 +150,9 @@ public class Enemy : MonoBehaviour {
 	{
 		//enable and play particles after enemy has reached its destination.
 		ParticleSystem[] particles = gameObject.GetComponentsInChildren<ParticleSystem>();
-		foreach (ParticleSystem i in particles)
+		foreach (ParticleSystem particle in particles)
 		{
-			i.Play();
+			particle.Play();
 		}
 
 		//add enemy to the object pool
@@ -333,9 +333,9 @@ public class Enemy : MonoBehaviour {
 		gameObject.GetComponent<Rigidbody>().useGravity = true;
 		gameObject.GetComponent<Rigidbody>().isKinematic = false;
 
-		foreach (ParticleSystem i in particles)
+		foreach (ParticleSystem particle in particles)
 		{
-			i.Stop ();
+			particle.Stop ();
 		}
 
 		int randomNumber;
@@ -535,13 +535,13 @@ public class Enemy : MonoBehaviour {
 		{
 			if (child.gameObject.tag != "ParticleTrails")
 			{
-				Dissolve x;
+				Dissolve dissolve;
 
 				if (child.gameObject.GetComponentInChildren<Dissolve>() != null)
 				{
 
-					x = child.gameObject.GetComponentInChildren<Dissolve>();
-					x.enabled = false;
+					dissolve = child.gameObject.GetComponentInChildren<Dissolve>();
+					dissolve.enabled = false;
 				}
 
 				child.gameObject.transform.position = objectPool.gameObject.transform.position;

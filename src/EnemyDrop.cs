@@ -8,7 +8,7 @@ public class EnemyDrop : MonoBehaviour
 {
 	public GameObject weapon;
 
-	private Vector3 tempTransform;
+	private Vector3 boundPosition;
 
 	public GameManager gameManager;
 
@@ -38,8 +38,8 @@ public class EnemyDrop : MonoBehaviour
 		if (gameObject.transform.position.x >= 25)
 		{
 
-			tempTransform = new Vector3 (25, transform.position.y, transform.position.z);
-			transform.position = Vector3.Lerp (transform.position, tempTransform, Time.deltaTime * 4);
+			boundPosition = new Vector3 (25, transform.position.y, transform.position.z);
+			transform.position = Vector3.Lerp (transform.position, boundPosition, Time.deltaTime * 4);
 		}
 	}
 

@@ -10,9 +10,9 @@ public class PlayerMovement : MonoBehaviour
     private const int mMessageWidth = 200;
     private const int mMessageHeight = 64;
     public float PlayerSpeed;
-    private Vector3 playerTransform;
+    private Vector3 lanePosition;
     private Quaternion playerRotation;
-    private Vector3 tempTransform;
+    private Vector3 boundPosition;
     public float animationSmoothingTime = 1f;
 
     public bool movementLock;
@@ -131,28 +131,28 @@ public class PlayerMovement : MonoBehaviour
 
             if (CrossPlatformInputManager.GetAxis("Horizontal") > 0)
             {
-                Quaternion tVal = animTransform.rotation;
+                Quaternion tilt = animTransform.rotation;
                 // This sets the quaternion's z component directly, not an angle. A z of 0.2 is
                 // about 23 degrees of roll about z.
-                tVal.z = Mathf.Lerp(tVal.z, 0.2f, Time.deltaTime * animationSmoothingTime);
+                tilt.z = Mathf.Lerp(tilt.z, 0.2f, Time.deltaTime * animationSmoothingTime);
 
-                animTransform.localRotation = tVal;
+                animTransform.localRotation = tilt;
             }
             else if (CrossPlatformInputManager.GetAxis("Horizontal") < 0)
             {
-                Quaternion tVal = animTransform.rotation;
-                tVal.z = Mathf.Lerp(tVal.z, -0.2f, Time.deltaTime * animationSmoothingTime);
+                Quaternion tilt = animTransform.rotation;
+                tilt.z = Mathf.Lerp(tilt.z, -0.2f, Time.deltaTime * animationSmoothingTime);
 
-                animTransform.localRotation = tVal;
+                animTransform.localRotation = tilt;
             }
             else
             {
-                Quaternion tVal = animTransform.rotation;
+                Quaternion tilt = animTransform.rotation;
                 // The level-out rate is a fixed 8, faster than the default tilt rate of 1, so the
                 // craft straightens quickly once input is released.
-                tVal.z = Mathf.Lerp(tVal.z, 0f, Time.deltaTime * 8);
+                tilt.z = Mathf.Lerp(tilt.z, 0f, Time.deltaTime * 8);
 
-                animTransform.localRotation = tVal;
+                animTransform.localRotation = tilt;
             }
 
 
@@ -166,16 +166,16 @@ public class PlayerMovement : MonoBehaviour
 
             }
 
-            float tmpX = CrossPlatformInputManager.GetAxis("Horizontal") * PlayerSpeed * Time.deltaTime;
+            float moveX = CrossPlatformInputManager.GetAxis("Horizontal") * PlayerSpeed * Time.deltaTime;
 
-            float tmpY = CrossPlatformInputManager.GetAxis("Vertical") * PlayerSpeed * Time.deltaTime;
+            float moveY = CrossPlatformInputManager.GetAxis("Vertical") * PlayerSpeed * Time.deltaTime;
 
             // movementLock stops only stick and key translation. Tilt, lane swaps and the bound
             // pull-back still run.
             if (movementLock == false)
             {
-                transform.Translate(Vector3.right * tmpX);
-                transform.Translate(Vector3.up * tmpY);
+                transform.Translate(Vector3.right * moveX);
+                transform.Translate(Vector3.up * moveY);
             }
 
 
@@ -187,18 +187,18 @@ public class PlayerMovement : MonoBehaviour
                 // moves 1.0.
                 if (transform.position.z != 10.2f)
                 {
-                    playerTransform = transform.position;
-                    playerTransform = new Vector3(transform.position.x, transform.position.y, 10.2f);
-                    transform.position = Vector3.Lerp(transform.position, playerTransform, Time.deltaTime * 6);
+                    lanePosition = transform.position;
+                    lanePosition = new Vector3(transform.position.x, transform.position.y, 10.2f);
+                    transform.position = Vector3.Lerp(transform.position, lanePosition, Time.deltaTime * 6);
                 }
             }
             else
             {
                 if (transform.position.z != 0.2f)
                 {
-                    playerTransform = transform.position;
-                    playerTransform = new Vector3(transform.position.x, transform.position.y, 0.2f);
-                    transform.position = Vector3.Lerp(transform.position, playerTransform, Time.deltaTime * 6);
+                    lanePosition = transform.position;
+                    lanePosition = new Vector3(transform.position.x, transform.position.y, 0.2f);
+                    transform.position = Vector3.Lerp(transform.position, lanePosition, Time.deltaTime * 6);
                 }
 
             }
@@ -207,24 +207,24 @@ public class PlayerMovement : MonoBehaviour
             // can sit slightly past an edge while input keeps pushing it out.
             if (transform.position.y <= 3.5f)
             {
-                 tempTransform = new Vector3(transform.position.x, 3.5f, transform.position.z);
-                transform.position = Vector3.Lerp(transform.position, tempTransform, Time.deltaTime * 6);
+                 boundPosition = new Vector3(transform.position.x, 3.5f, transform.position.z);
+                transform.position = Vector3.Lerp(transform.position, boundPosition, Time.deltaTime * 6);
             }
             else if (transform.position.y >= 8.5f)
             {
-                 tempTransform = new Vector3(transform.position.x, 8.5f, transform.position.z);
-                transform.position = Vector3.Lerp(transform.position, tempTransform, Time.deltaTime * 4);
+                 boundPosition = new Vector3(transform.position.x, 8.5f, transform.position.z);
+                transform.position = Vector3.Lerp(transform.position, boundPosition, Time.deltaTime * 4);
             }
 
             if (transform.position.x <= -20)
             {
-                 tempTransform = new Vector3(-20, transform.position.y, transform.position.z);
-                transform.position = Vector3.Lerp(transform.position, tempTransform, Time.deltaTime * 4);
+                 boundPosition = new Vector3(-20, transform.position.y, transform.position.z);
+                transform.position = Vector3.Lerp(transform.position, boundPosition, Time.deltaTime * 4);
             }
             else if (transform.position.x >= 25)
             {
-                 tempTransform = new Vector3(25, transform.position.y, transform.position.z);
-                transform.position = Vector3.Lerp(transform.position, tempTransform, Time.deltaTime * 4);
+                 boundPosition = new Vector3(25, transform.position.y, transform.position.z);
+                transform.position = Vector3.Lerp(transform.position, boundPosition, Time.deltaTime * 4);
             }
         }
     }
