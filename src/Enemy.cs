@@ -176,8 +176,7 @@ public class Enemy : MonoBehaviour {
 			{
 				// The wall takes the enemy's remaining health, so a wounded enemy hurts the
 				// mothership less.
-				int damage = enemyHealth;
-				gameManager.motherShipDamage += damage;
+				gameManager.motherShipDamage += enemyHealth;
 				Invoke("Death", 0.0f);
 				
 			}
@@ -547,14 +546,9 @@ public class Enemy : MonoBehaviour {
 				child.gameObject.transform.position = objectPool.gameObject.transform.position;
 				child.transform.parent = null;
 
-				Vector3 velocity;
-				velocity.x = 0;
-				velocity.y = 0;
-				velocity.z = 0;
-
 				if (child.gameObject.GetComponent<Rigidbody>() != null)
 				{
-					child.gameObject.GetComponent<Rigidbody>().velocity = velocity;
+					child.gameObject.GetComponent<Rigidbody>().velocity = Vector3.zero;
 				}
 			}
 				

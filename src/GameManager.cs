@@ -157,8 +157,7 @@ public class GameManager : MonoBehaviour
 		if (motherShipDamage >= maxMotherShipDamage)
 		{
 			PlayerPrefs.SetInt("score", playerScore);
-			int score = PlayerPrefs.GetInt("score");
-			Debug.Log(score.ToString());
+			Debug.Log(PlayerPrefs.GetInt("score").ToString());
 			loadLevel = true;
 		}
 

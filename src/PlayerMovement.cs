@@ -187,7 +187,6 @@ public class PlayerMovement : MonoBehaviour
                 // moves 1.0.
                 if (transform.position.z != 10.2f)
                 {
-                    lanePosition = transform.position;
                     lanePosition = new Vector3(transform.position.x, transform.position.y, 10.2f);
                     transform.position = Vector3.Lerp(transform.position, lanePosition, Time.deltaTime * 6);
                 }
@@ -196,7 +195,6 @@ public class PlayerMovement : MonoBehaviour
             {
                 if (transform.position.z != 0.2f)
                 {
-                    lanePosition = transform.position;
                     lanePosition = new Vector3(transform.position.x, transform.position.y, 0.2f);
                     transform.position = Vector3.Lerp(transform.position, lanePosition, Time.deltaTime * 6);
                 }

@@ -8,14 +8,12 @@ public class Weapon2Sound : StateMachineBehaviour
 {
     public override void OnStateEnter(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
     {
-        AudioSource audio = animator.gameObject.GetComponent<SoundFxManager>().weapon2Fire;
-        audio.Play();
+        animator.gameObject.GetComponent<SoundFxManager>().weapon2Fire.Play();
     }
 
     public override void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
     {
-        AudioSource audio = animator.gameObject.GetComponent<SoundFxManager>().weapon2Fire;
-        audio.Stop();
+        animator.gameObject.GetComponent<SoundFxManager>().weapon2Fire.Stop();
     }
 
 }
