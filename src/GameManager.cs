@@ -102,8 +102,8 @@ public class GameManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Every scene load resets health to 200 and the timer to 0, but the score resets only on scene
-	/// 0.
+	/// Every scene load resets health to initPlayerHealth and the timer to 0, but the score resets
+	/// only on scene 0.
 	/// </summary>
 	void OnLevelWasLoaded(int level)
 	{
@@ -111,7 +111,7 @@ public class GameManager : MonoBehaviour
 			playerScore = 0;
 			
 		}
-		playerHealth = 200;
+		playerHealth = initPlayerHealth;
 		loadLevel = false;
 		timer = 0.0f;
 	}

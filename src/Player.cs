@@ -35,7 +35,7 @@ public class Player : MonoBehaviour {
     }
 
     void ShieldRegen() {
-        gameManger.playerHealth = 200;
+        gameManger.playerHealth = gameManger.initPlayerHealth;
     }
 
 
@@ -53,8 +53,8 @@ public class Player : MonoBehaviour {
                 CancelInvoke("ShieldRegen");
             }
 
-            // Reaching 400 mothership damage also kills the player, even with health left.
-            if (gameManger.playerHealth <= 0 || gameManger.motherShipDamage >= 400) {
+            // Reaching the maximum mothership damage also kills the player, even with health left.
+            if (gameManger.playerHealth <= 0 || gameManger.motherShipDamage >= gameManger.maxMotherShipDamage) {
 
 
                 if(objectPool.weaponEnabled == 1) {
@@ -116,7 +116,7 @@ public class Player : MonoBehaviour {
 
         playerObject.gameObject.transform.position = originalPlayerPosition;
         this.gameObject.GetComponent<MeshRenderer>().enabled = true;
-        gameManger.playerHealth = 200;
+        gameManger.playerHealth = gameManger.initPlayerHealth;
         // The life is taken at respawn, so livesText shows the old count during the one-second
         // death delay.
         gameManger.playerLives -= 1;

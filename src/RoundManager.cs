@@ -589,11 +589,10 @@ public class RoundManager : MonoBehaviour {
 		    		roundNumber = 12;
 		    		roundStart.enabled = true;
 		    		roundStart.text = "Round 1";
-		    		// The tutorial prompts are scheduled here with fixed delays of 4, 6.5 and 10
-		    		// seconds.
-		    		Invoke ("SecondMessage", 4);
-		    		Invoke ("ThirdMessage", 6.5f);
-		    		Invoke ("StartFirstRound", 10);
+		    		// The tutorial prompts are scheduled here with the same delays as on a first run.
+		    		Invoke ("SecondMessage", tutorialtime1);
+		    		Invoke ("ThirdMessage", tutorialtime2);
+		    		Invoke ("StartFirstRound", tutorialtime3);
 		    	}
 		    	else if(!isInvoking)
 	    		{
