@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The jobs of the game scene, "Mothership_Scene_1", played from the menu with the tutorial done.</summary>
+/// <summary>Tests of the game scene, "Mothership_Scene_1", played from the menu with the tutorial done.</summary>
 public class GameTests : GameTest
 {
     /// <summary>Inspector values that keep RoundManager from spawning: its first spawn waits 10000 s.</summary>

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The jobs of the tutorial scene, played from the menu as a new player does.</summary>
+/// <summary>Tests of the tutorial scene, played from the menu as a new player does.</summary>
 public class TutorialTests : GameTest
 {
     static TutFail Fail => Get<TutFail>("TutFail");
