@@ -8,16 +8,16 @@ public class AwayAtStart : MonoBehaviour {
 
     public float dissappearAfterSeconds = 4.0f;
     public MainMenuAnim menuAnim;
-    bool isTrue = false;
+    bool hideScheduled = false;
     // Use this for initialization
     void Start() {
         menuAnim.SendMessage("IsFalse");
     }
     private void Update() {
-        // The local flag keeps one pending hide per showing, so the panel is not rescheduled every
+        // hideScheduled keeps one pending hide per showing, so the panel is not rescheduled every
         // frame while it stays visible.
-        if (menuAnim.isTrue == true && isTrue == false) {
-            isTrue = true;
+        if (menuAnim.isTrue == true && hideScheduled == false) {
+            hideScheduled = true;
             menuAnim.Invoke("IsFalse", dissappearAfterSeconds);
             Invoke("IsTrueFalse", dissappearAfterSeconds);
         }
@@ -29,7 +29,7 @@ public class AwayAtStart : MonoBehaviour {
     /// hide.
     /// </summary>
     void IsTrueFalse() {
-        isTrue = false;
+        hideScheduled = false;
     }
 
 }

@@ -16,7 +16,7 @@ public class CameraControl : MonoBehaviour {
 	public bool isPlaying;
 
 	private Vector3 goalPos;
-	private Vector3 goalPosition;
+	private Vector3 followPosition;
 	
 	void Start () 
 	{
@@ -35,11 +35,11 @@ public class CameraControl : MonoBehaviour {
 
 	void LateUpdate () 
 	{
-		goalPosition = (followTransform.position + followTransform.TransformDirection(offset));
+		followPosition = (followTransform.position + followTransform.TransformDirection(offset));
 
 		// The camera follows on x only up to 20; beyond that it holds its current x.
-		if (goalPosition.x <= 20f) {
-			goalPos.x = goalPosition.x;
+		if (followPosition.x <= 20f) {
+			goalPos.x = followPosition.x;
 		} else {
 			goalPos.x = this.transform.position.x;
 		}
